@@ -1,0 +1,81 @@
+// FormTest: makes the form as Program does and finds its controls by name
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Library;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests {
+  public class FormTest
+    : IDisposable {
+
+    protected FormAnnDef.FormAnnDef     Form;
+
+    public FormTest() {
+        ProdData    setup   = ProdData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Setup.xml"));
+
+        Form        = new FormAnnDef.FormAnnDef(ProxyMode.Local, setup);
+        Form.Show();
+    }
+
+    public void Dispose() {
+        Form.QuoteDirty = false;
+        Form.Dispose();
+    }
+
+    protected T Find<T>(String name) where T : Control {
+        return (T) Form.Controls.Find(name, true)[0];
+    }
+
+    protected void Text(String name, String text) {
+        Find<Control>(name).Text    = text;
+    }
+
+    protected void Check(String name, bool value = true) {
+        Control     control     = Find<Control>(name);
+
+        if (control is RadioButton) {
+            ((RadioButton) control).Checked = value;
+        }
+        else {
+            ((CheckBox) control).Checked    = value;
+        }
+    }
+
+    protected void Drop(String name, String item) {
+        ComboBox    drop        = Find<ComboBox>(name);
+
+        drop.SelectedIndex      = drop.Items.IndexOf(item);
+        Assert.NotEqual(-1, drop.SelectedIndex);
+    }
+
+    protected void Tab(String name) {
+        TabControl  tabs        = Find<TabControl>("TabMain");
+
+        tabs.SelectedTab        = Find<TabPage>(name);
+        Application.DoEvents();
+    }
+
+    // the ledger row at an age, from the Summary grid
+
+    protected String[] Row(int age) {
+        CtrlLedger  grid        = Find<CtrlLedger>("GridSummary");
+
+        for (int y=1; y<=grid.YCount; y++) {
+            if (grid[1, y] == age.ToString()) {
+                String[]    row     = new String[12];
+
+                for (int x=1; x<=11; x++) {
+                    row[x]  = grid[x, y];
+                }
+
+                return row;
+            }
+        }
+
+        return null;
+    }
+  }
+}
