@@ -32,7 +32,7 @@ namespace Library {
         set {
             Clear();
 
-            foreach (ProdItem item in value) {
+            foreach (ProdItem item in value ?? new ProdItem[0]) {
                 SetString(item.Key, item.Value);
             }
         }

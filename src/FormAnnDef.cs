@@ -1337,18 +1337,123 @@ namespace FormAnnDef {
     }
 
     private void PushFindPremSingle_Click(object sender, EventArgs e) {
+        DoFind(TextPremSingle, false);
     }
 
     private void PushFindPremFlexible_Click(object sender, EventArgs e) {
+        DoFind(TextPremFlexible, false);
     }
 
     private void PushFindWith_Click(object sender, EventArgs e) {
+        DropWithType.SelectedIndex  = 1;
+        DoFind(TextWithAmount, true);
     }
 
     private void PushViewPremFlexible_Click(object sender, EventArgs e) {
+        DoView("AP", GetStringTable()["ViewPremium"]);
     }
 
     private void PushViewWith_Click(object sender, EventArgs e) {
+        DoView("IW", GetStringTable()["ViewWithdrawal"]);
+    }
+
+    /// <summary>
+    /// Solves by repeated DoValue for the smallest premium (most false) or the largest level withdrawal
+    /// (most true) in the box that keeps the illustrated value above zero through the last age.
+    /// </summary>
+    private void DoFind(TextBox text, bool most) {
+        StringTable     zLang       = GetStringTable();
+        String          nothing     = String.Empty;
+
+        if (!most && DataIn.GetInt32("WithType") == 0 && DataIn.GetInt32("Income") != 1) {
+            nothing     = zLang["FindNoWithdrawal"];
+        }
+
+        if (most && DoValue() && DataOut.GetDecimal("AP", DataOut.GetInt32("AgeStart")) == 0m) {
+            nothing     = zLang["FindNoPremium"];
+        }
+
+        if (nothing.Length > 0) {
+            MyMessageBox.Show(this, nothing, zLang["FindHeading"], MessageBoxButtons.OK
+                , MessageBoxIcon.Information, GetFontFactor(GetFontSize()), GetLangElement());
+            return;
+        }
+
+        this.Cursor     = Cursors.WaitCursor;
+
+        decimal         low         = 0m;
+        decimal         high        = 1000m;
+
+        while (FindKeeps(text, high) == most && high < 1000000000m) {
+            high       *= 2m;
+        }
+
+        while (high - low > 0.01m) {
+            decimal         middle      = Math.Round((low + high) / 2m, 2);
+
+            if (FindKeeps(text, middle) == most) {
+                low         = middle;
+            }
+            else {
+                high        = middle;
+            }
+        }
+
+        FindKeeps(text, most ? low : high);
+        this.Cursor     = null;
+    }
+
+    private bool FindKeeps(TextBox text, decimal amount) {
+        text.Text       = TextForm.SetReal(amount, 2);
+
+        return DoValue() && DataOut.GetInt32("ILapse") == 0
+            && DataOut.GetDecimal("IAV", DataOut.GetInt32("AgeStop") - 1) > 0m;
+    }
+
+    // view: the year by year amounts of one DataOut key in a small dialog
+
+    private void DoView(String key, String heading) {
+        if (!DoValue()) {
+            return;
+        }
+
+        StringTable     zLang       = GetStringTable();
+
+        using (Form view = new Form()) {
+            CtrlLedger      grid        = new CtrlLedger();
+
+            view.Text               = heading;
+            view.Font               = Font;
+            view.Icon               = Icon;
+            view.ClientSize         = new Size((int) (300 * GetFontFactor(GetFontSize())), 400);
+            view.StartPosition      = FormStartPosition.CenterParent;
+            view.MinimizeBox        = false;
+            view.ShowInTaskbar      = false;
+
+            grid.Dock               = DockStyle.Fill;
+            grid.Font               = Font;
+            grid.CanScrollV         = true;
+            grid.CellPadX           = 4;
+            grid.CellAlignX         = CtrlLedger.AlignXType.Right;
+            grid.FontBold           = true;
+            grid[1, 1]              = zLang["GridSummaryAge" ];
+            grid[2, 1]              = zLang["GridSummaryYear"];
+            grid[3, 1]              = heading;
+            grid.FontBold           = false;
+            grid.HeadingSize        = 1;
+
+            int             ageStart    = DataOut.GetInt32("AgeStart");
+
+            for (int atAge=ageStart; atAge<DataOut.GetInt32("AgeStop"); atAge++) {
+                grid[1, atAge - ageStart + 2]   = atAge.ToString();
+                grid[2, atAge - ageStart + 2]   = (atAge - ageStart + 1).ToString();
+                grid[3, atAge - ageStart + 2]   = TextForm.SetReal(DataOut.GetDecimal(key, atAge), 2);
+            }
+
+            grid.XSize(3, (int) (120 * GetFontFactor(GetFontSize())));
+            view.Controls.Add(grid);
+            view.ShowDialog(this);
+        }
     }
 
     private void MainFileNew_Click(object sender, EventArgs e) {
@@ -1590,7 +1695,7 @@ namespace FormAnnDef {
     }
 
     private void DropProduct_SelectedIndexChanged(object sender, EventArgs e) {
-        if (PullData()) { NoProduct(); }
+        if (PullData()) { NoProduct(); DoProduct(); }
     }
 
     private void RadioType0_CheckedChanged(object sender, EventArgs e) {

@@ -58,6 +58,34 @@ namespace Tests {
         Application.DoEvents();
     }
 
+    // clicks, then reads and closes the modal dialog that the click opens
+
+    protected T Modal<T>(String push, Func<Form, T> read, DialogResult answer = DialogResult.OK) {
+        T           result      = default(T);
+        Timer       timer       = new Timer { Interval = 100 };
+
+        timer.Tick += delegate {
+            foreach (Form open in Application.OpenForms) {
+                if (open != Form && open.Modal) {
+                    timer.Stop();
+                    result              = read(open);
+                    open.DialogResult   = answer;
+                    return;
+                }
+            }
+        };
+
+        timer.Start();
+        Find<Button>(push).PerformClick();
+        timer.Stop();
+
+        return result;
+    }
+
+    protected static String Said(Form box) {
+        return box.Controls[0].Controls[0].Text;
+    }
+
     // the ledger row at an age, from the Summary grid
 
     protected String[] Row(int age) {
