@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -1328,12 +1329,48 @@ namespace FormAnnDef {
     }
 
     private void PushPrint_Click(object sender, EventArgs e) {
+        using (PrintDialog dialog = new PrintDialog()) {
+            if (dialog.ShowDialog(this) == DialogResult.OK) {
+                TheCanvas.Print(dialog.PrinterSettings);
+            }
+        }
     }
 
     private void PushExportPDF_Click(object sender, EventArgs e) {
+        using (SaveFileDialog dialog = new SaveFileDialog()) {
+            dialog.Filter           = "PDF (*.pdf)|*.pdf";
+            dialog.InitialDirectory = QuoteFolder();
+            dialog.FileName         = Path.Combine(QuoteFolder(), ProdName.Replace("[SM]", String.Empty) + ".pdf");
+
+            if (dialog.ShowDialog(this) == DialogResult.OK) {
+                TheCanvas.SavePdf(dialog.FileName);
+            }
+        }
     }
 
     private void PushUrl_Click(object sender, EventArgs e) {
+        OpenShell(UrlSubstitute(Profile.GetString("UrlKit")));
+    }
+
+    // opens a page or file with the system's viewer; Mono's shell start does not reach xdg-open
+
+    private void OpenShell(String target) {
+        if (Environment.OSVersion.Platform == PlatformID.Unix) {
+            Process.Start("xdg-open", "\"" + target + "\"");
+        }
+        else {
+            Process.Start(target);
+        }
+    }
+
+    // the setup's quote folder, under the user's documents
+
+    private String QuoteFolder() {
+        String          folder      = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), p_setup.GetString("QuoteFolder"));
+
+        Directory.CreateDirectory(folder);
+
+        return folder;
     }
 
     private void PushFindPremSingle_Click(object sender, EventArgs e) {

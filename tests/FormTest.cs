@@ -61,6 +61,10 @@ namespace Tests {
     // clicks, then reads and closes the modal dialog that the click opens
 
     protected T Modal<T>(String push, Func<Form, T> read, DialogResult answer = DialogResult.OK) {
+        return Modal(() => Find<Button>(push).PerformClick(), read, answer);
+    }
+
+    protected T Modal<T>(Action act, Func<Form, T> read, DialogResult answer = DialogResult.OK) {
         T           result      = default(T);
         Timer       timer       = new Timer { Interval = 100 };
 
@@ -76,10 +80,23 @@ namespace Tests {
         };
 
         timer.Start();
-        Find<Button>(push).PerformClick();
+        act();
         timer.Stop();
 
         return result;
+    }
+
+    // presses a file dialog's Open or Save button, taking the file name it shows
+
+    protected static bool Accept(Form box) {
+        foreach (Control one in box.Controls) {
+            if (one is Button && (one.Text == "Save" || one.Text == "Open")) {
+                ((Button) one).PerformClick();
+                return true;
+            }
+        }
+
+        return false;
     }
 
     protected static String Said(Form box) {
