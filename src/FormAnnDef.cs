@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -1511,7 +1512,31 @@ namespace FormAnnDef {
     private void MainFileRestore_Click(object sender, EventArgs e) {
     }
 
+    // asks the update server for the newest version and says whether it is newer than this one
+
     private void MainFileUpdate_Click(object sender, EventArgs e) {
+        StringTable     zLang       = GetStringTable();
+        String          said;
+
+        try {
+            WebRequest      request     = WebRequest.Create(p_setup.GetString("UpdateURL"));
+
+            request.Timeout             = ServiceTimeout * 1000;
+
+            using (WebResponse response = request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream())) {
+                Version         newest      = new Version(reader.ReadToEnd().Trim());
+
+                said        = newest > GetType().Assembly.GetName().Version
+                            ? zLang["UpdateNewer"] + " " + newest : zLang["UpdateNone"];
+            }
+        }
+        catch (Exception fault) {
+            said        = zLang["UpdateFault"] + " " + fault.Message;
+        }
+
+        MyMessageBox.Show(this, said, zLang["UpdateHeading"], MessageBoxButtons.OK
+            , MessageBoxIcon.Information, GetFontFactor(GetFontSize()), GetLangElement());
     }
 
     private void MainFileExit_Click(object sender, EventArgs e) {
