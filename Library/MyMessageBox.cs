@@ -36,7 +36,7 @@ namespace Library {
             panel.AutoSize      = true;
             panel.Controls.Add(new Label { Text = text, AutoSize = true, MaximumSize = new Size((int) (360 * fontFactor), 0), Margin = new Padding(0, 0, 0, 12) });
 
-            FlowLayoutPanel     row     = new FlowLayoutPanel { AutoSize = true, Anchor = AnchorStyles.Right };
+            FlowLayoutPanel     row     = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Anchor = AnchorStyles.Right };
 
             foreach (DialogResult result in results) {
                 Button      push    = new Button { Text = Caption(langElement, result), DialogResult = result, AutoSize = true };

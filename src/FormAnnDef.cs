@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
@@ -886,6 +887,7 @@ namespace FormAnnDef {
         PullDataIn();
         NoProduct();
         NoValue();
+        TabMain_SelectedIndexChanged(TabMain, EventArgs.Empty);
         QuoteDirty      = false;
     }
 
@@ -1229,7 +1231,15 @@ namespace FormAnnDef {
         TextAgentNameFirst.Focus();
     }
 
+    // OK saves the quote; any other close asks first when there are unsaved changes
+
     private void FormAnnDef_FormClosing(object sender, FormClosingEventArgs e) {
+        if (DialogResult == DialogResult.OK) {
+            e.Cancel    = !QuoteKeep();
+        }
+        else if (QuoteDirty) {
+            e.Cancel    = !QuoteAsk();
+        }
     }
 
     private void FormAnnDef_KeyDown(object sender, KeyEventArgs e) {
@@ -1311,6 +1321,7 @@ namespace FormAnnDef {
 
     private void PrintChange() {
         if (!PushBusy) {
+            PullDataOptPrint(false);
             NoOutput();
 
             if (TabMain.SelectedTab == PagePreview) {
@@ -1495,21 +1506,98 @@ namespace FormAnnDef {
     }
 
     private void MainFileNew_Click(object sender, EventArgs e) {
+        if (!QuoteDirty || QuoteAsk()) {
+            QuoteNew();
+        }
     }
 
     private void MainFileOpen_Click(object sender, EventArgs e) {
+        if (!QuoteDirty || QuoteAsk()) {
+            String          path        = QuoteDialog(new OpenFileDialog(), "QuoteFilter", String.Empty);
+
+            if (path.Length > 0) {
+                QuoteOpen(path);
+            }
+        }
     }
 
     private void MainFileSave_Click(object sender, EventArgs e) {
+        QuoteKeep();
     }
 
     private void MainFileSaveAs_Click(object sender, EventArgs e) {
+        QuoteSaveAs();
     }
 
+    // backup: the quote folder's quotes into one zip file; restore: a zip's quotes back into the folder
+
     private void MainFileBackup_Click(object sender, EventArgs e) {
+        String          path        = QuoteDialog(new SaveFileDialog(), "BackupFilter", "Quotes.zip");
+
+        if (path.Length > 0) {
+            File.Delete(path);
+
+            using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create)) {
+                foreach (String file in Directory.GetFiles(QuoteFolder(), "*.xml")) {
+                    zip.CreateEntryFromFile(file, Path.GetFileName(file));
+                }
+            }
+        }
     }
 
     private void MainFileRestore_Click(object sender, EventArgs e) {
+        String          path        = QuoteDialog(new OpenFileDialog(), "BackupFilter", String.Empty);
+
+        if (path.Length > 0) {
+            using (ZipArchive zip = ZipFile.OpenRead(path)) {
+                foreach (ZipArchiveEntry entry in zip.Entries) {
+                    entry.ExtractToFile(Path.Combine(QuoteFolder(), entry.Name), true);
+                }
+            }
+        }
+    }
+
+    // a file dialog in the quote folder; the chosen path, or "" when cancelled
+
+    private String QuoteDialog(FileDialog dialog, String filter, String file) {
+        using (dialog) {
+            dialog.Filter           = GetStringTable()[filter];
+            dialog.InitialDirectory = QuoteFolder();
+            dialog.FileName         = file.Length > 0 ? Path.Combine(QuoteFolder(), file) : String.Empty;
+
+            return dialog.ShowDialog(this) == DialogResult.OK ? dialog.FileName : String.Empty;
+        }
+    }
+
+    // asks to save unsaved changes: true when the quote may go (saved or discarded)
+
+    private bool QuoteAsk() {
+        StringTable     zLang       = GetStringTable();
+        DialogResult    answer      = MyMessageBox.Show(this, zLang["QuoteAsk"], zLang["QuoteHeading"], MessageBoxButtons.YesNoCancel
+                                        , MessageBoxIcon.Question, GetFontFactor(GetFontSize()), GetLangElement());
+
+        return answer == DialogResult.No || (answer == DialogResult.Yes && QuoteKeep());
+    }
+
+    private bool QuoteKeep() {
+        if (QuoteFile.Length == 0) {
+            return QuoteSaveAs();
+        }
+
+        QuoteSave(QuoteFile);
+
+        return true;
+    }
+
+    private bool QuoteSaveAs() {
+        String          path        = QuoteDialog(new SaveFileDialog(), "QuoteFilter"
+                                        , QuoteFile.Length > 0 ? Path.GetFileName(QuoteFile) : "Quote.xml");
+
+        if (path.Length > 0) {
+            QuoteSave(path);
+        }
+
+        return path.Length > 0;
     }
 
     // asks the update server for the newest version and says whether it is newer than this one
@@ -1540,6 +1628,7 @@ namespace FormAnnDef {
     }
 
     private void MainFileExit_Click(object sender, EventArgs e) {
+        Close();
     }
 
     private void MainViewSizeSmallest_Click(object sender, EventArgs e) {

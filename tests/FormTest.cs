@@ -14,10 +14,14 @@ namespace Tests {
     protected FormAnnDef.FormAnnDef     Form;
 
     public FormTest() {
+        Form        = Make();
+        Form.Show();
+    }
+
+    protected static FormAnnDef.FormAnnDef Make() {
         ProdData    setup   = ProdData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Setup.xml"));
 
-        Form        = new FormAnnDef.FormAnnDef(ProxyMode.Local, setup);
-        Form.Show();
+        return new FormAnnDef.FormAnnDef(ProxyMode.Local, setup);
     }
 
     public void Dispose() {
@@ -86,17 +90,31 @@ namespace Tests {
         return result;
     }
 
-    // presses a file dialog's Open or Save button, taking the file name it shows
+    // presses a file dialog's Open or Save button, taking the file name it shows or the one given
 
     protected static bool Accept(Form box) {
-        foreach (Control one in box.Controls) {
-            if (one is Button && (one.Text == "Save" || one.Text == "Open")) {
-                ((Button) one).PerformClick();
-                return true;
-            }
-        }
+        return AcceptAs(null)(box);
+    }
 
-        return false;
+    protected static Func<Form, bool> AcceptAs(String path) {
+        return box => {
+            foreach (Control one in box.Controls) {
+                ComboBox    name    = one as ComboBox;
+
+                if (path != null && name != null && name.DropDownStyle == ComboBoxStyle.DropDown) {
+                    name.Text       = path;
+                }
+            }
+
+            foreach (Control one in box.Controls) {
+                if (one is Button && (one.Text == "Save" || one.Text == "Open")) {
+                    ((Button) one).PerformClick();
+                    return true;
+                }
+            }
+
+            return false;
+        };
     }
 
     protected static String Said(Form box) {
