@@ -81,11 +81,35 @@ namespace Library {
 
     /// <summary>
     /// Sets the font size (0 smallest to 4 largest) and rescales every control's font from its size at
-    /// the first call, so the grids' FontChanged handlers redo them.
+    /// the first call, so the grids' FontChanged handlers redo them; the layout grows with the larger
+    /// fonts so that their text keeps fitting.
     /// </summary>
     public void SetFontSize(int size) {
+        float       scale   = Math.Max(1f, GetFontFactor(size)) / Math.Max(1f, GetFontFactor(m_fontSize));
+
         m_fontSize      = size;
         ScaleFont(this, GetFontFactor(size));
+
+        // anchors are held while scaling, so anchored controls are not resized twice
+        Dictionary<Control, AnchorStyles>   anchor  = new Dictionary<Control, AnchorStyles>();
+
+        KeepAnchor(this, anchor);
+        Scale(new SizeF(scale, scale));
+
+        foreach (KeyValuePair<Control, AnchorStyles> one in anchor) {
+            one.Key.Anchor  = one.Value;
+        }
+    }
+
+    private void KeepAnchor(Control control, Dictionary<Control, AnchorStyles> anchor) {
+        foreach (Control child in control.Controls) {
+            if (child.Dock == DockStyle.None) {
+                anchor[child]   = child.Anchor;
+                child.Anchor    = AnchorStyles.Top | AnchorStyles.Left;
+            }
+
+            KeepAnchor(child, anchor);
+        }
     }
 
     private void ScaleFont(Control control, float factor) {

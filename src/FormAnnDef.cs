@@ -58,7 +58,7 @@ namespace FormAnnDef {
 
         PushBusy        = false;
 
-        SetFontSize(GetFontSize());
+        FontSizeSet(GetFontSize());
         QuoteNew();
     }
 
@@ -1243,6 +1243,9 @@ namespace FormAnnDef {
     }
 
     private void FormAnnDef_KeyDown(object sender, KeyEventArgs e) {
+        if (e.KeyCode == Keys.F1) {
+            MainHelpContents_Click(sender, e);
+        }
     }
 
     // the step for the tab chosen
@@ -1632,27 +1635,49 @@ namespace FormAnnDef {
     }
 
     private void MainViewSizeSmallest_Click(object sender, EventArgs e) {
+        FontSizeSet(0);
     }
 
     private void MainViewSmall_Click(object sender, EventArgs e) {
+        FontSizeSet(1);
     }
 
     private void MainViewMedium_Click(object sender, EventArgs e) {
+        FontSizeSet(2);
     }
 
     private void MainViewLarge_Click(object sender, EventArgs e) {
+        FontSizeSet(3);
     }
 
     private void MainViewLargest_Click(object sender, EventArgs e) {
+        FontSizeSet(4);
+    }
+
+    // the font size, checked in the menu
+
+    private void FontSizeSet(int size) {
+        SetFontSize(size);
+
+        // the menu's height follows its font, the tabs stay below it
+        TabMain.SetBounds(TabMain.Left, MenuMain.Bottom + 4, TabMain.Width, TabMain.Bottom - MenuMain.Bottom - 4);
+
+        for (int i=0; i<MainViewSize.DropDownItems.Count; i++) {
+            ((ToolStripMenuItem) MainViewSize.DropDownItems[i]).Checked = i == size;
+        }
     }
 
     private void MainHelpContents_Click(object sender, EventArgs e) {
+        OpenShell(Path.Combine(RPath, Profile.GetString("HelpFile")));
     }
 
     private void MainHelpTutorial_Click(object sender, EventArgs e) {
+        OpenShell(Path.Combine(RPath, Profile.GetString("TutorialFile")));
     }
 
     private void MainHelpAbout_Click(object sender, EventArgs e) {
+        MyMessageBox.Show(this, ProdName.Replace("[SM]", String.Empty) + " " + GetType().Assembly.GetName().Version.ToString(3)
+            , MainHelpAbout.Text, MessageBoxButtons.OK, MessageBoxIcon.Information, GetFontFactor(GetFontSize()), GetLangElement());
     }
 
     // events

@@ -121,6 +121,29 @@ namespace Tests {
         return box.Controls[0].Controls[0].Text;
     }
 
+    // runs the act with a stand-in xdg-open on the PATH; what it was asked to open
+
+    protected static String Opened(Action act) {
+        String      folder  = Path.Combine(Path.GetTempPath(), "open" + Guid.NewGuid().ToString("N"));
+        String      said    = Path.Combine(folder, "said.txt");
+
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + said + "\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+
+        String      path    = Environment.GetEnvironmentVariable("PATH");
+
+        Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+        act();
+        Environment.SetEnvironmentVariable("PATH", path);
+
+        for (int i=0; i<50 && !File.Exists(said); i++) {
+            System.Threading.Thread.Sleep(100);
+        }
+
+        return File.ReadAllText(said).Trim();
+    }
+
     // the ledger row at an age, from the Summary grid
 
     protected String[] Row(int age) {

@@ -63,24 +63,11 @@ namespace Tests {
 
     [Fact]
     public void NewBusinessKitOpensTheUrlWithTheQuote() {
-        String      folder  = Path.Combine(Path.GetTempPath(), "kit" + Guid.NewGuid().ToString("N"));
-        String      said    = Path.Combine(folder, "url.txt");
-
-        Directory.CreateDirectory(folder);
-        File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + said + "\n");
-        Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
-        Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
-
         Names();
         Text("TextClientNameLast", "Day");
         Tab("PagePreview");
-        Find<Button>("PushUrl").PerformClick();
 
-        for (int i=0; i<50 && !File.Exists(said); i++) {
-            System.Threading.Thread.Sleep(100);
-        }
-
-        String      url     = File.ReadAllText(said);
+        String      url     = Opened(() => Find<Button>("PushUrl").PerformClick());
         Assert.Contains("client=Bo%20Day", url);
         Assert.Contains("premium=100000", url);
         Assert.Contains("product=Fixed%20Annuity%207", url);
