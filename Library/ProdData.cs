@@ -113,10 +113,6 @@ namespace Library {
         SetString(key, value.ToString(CultureInfo.InvariantCulture));
     }
 
-    public void SetInt32(String key, int index, int value) {
-        SetInt32(Key(key, index), value);
-    }
-
     public void SetDecimal(String key, decimal value) {
         SetString(key, value.ToString(CultureInfo.InvariantCulture));
     }
@@ -142,12 +138,6 @@ namespace Library {
     public static ProdData Load(String path) {
         using (Stream stream = File.OpenRead(path)) {
             return (ProdData) new XmlSerializer(typeof(ProdData)).Deserialize(stream);
-        }
-    }
-
-    public void Save(String path) {
-        using (Stream stream = File.Create(path)) {
-            new XmlSerializer(typeof(ProdData)).Serialize(stream, this);
         }
     }
   }

@@ -732,8 +732,7 @@ namespace FormAnnDef {
         int             period      = DataIn.GetInt32("AnnPeriod");
         int             count       = 0;
 
-        CheckBox[]      option      = { CheckAnnOpt0, CheckAnnOpt1, CheckAnnOpt2, CheckAnnOpt3, CheckAnnOpt4
-                                      , CheckAnnOpt5, CheckAnnOpt6, CheckAnnOpt7, CheckAnnOpt8 };
+        CheckBox[]      option      = AnnOptionList();
 
         for (int i=0; i<option.Length; i++) {
             if (!DataIn.GetBoolean(ProdData.Key("AnnOpt", i))) {
@@ -759,6 +758,11 @@ namespace FormAnnDef {
         DataOut.SetInt32  ("AnnCount", count  );
         DataOut.SetDecimal("AnnValue", value  );
         DataOut.SetInt32  ("AnnAge"  , ageStop);
+    }
+
+    private CheckBox[] AnnOptionList() {
+        return new CheckBox[] { CheckAnnOpt0, CheckAnnOpt1, CheckAnnOpt2, CheckAnnOpt3, CheckAnnOpt4
+                              , CheckAnnOpt5, CheckAnnOpt6, CheckAnnOpt7, CheckAnnOpt8 };
     }
 
     private double Survive(int sex, int age, double years) {
@@ -998,8 +1002,7 @@ namespace FormAnnDef {
         DataIn.SetInt32  ("AnnAge"        , AgeListValue(DropAnnAge));
         DataIn.SetInt32  ("AnnPeriod"     , Profile.GetInt32("Period", DropAnnPeriod.SelectedIndex));
 
-        CheckBox[]      option      = { CheckAnnOpt0, CheckAnnOpt1, CheckAnnOpt2, CheckAnnOpt3, CheckAnnOpt4
-                                      , CheckAnnOpt5, CheckAnnOpt6, CheckAnnOpt7, CheckAnnOpt8 };
+        CheckBox[]      option      = AnnOptionList();
 
         for (int i=0; i<option.Length; i++) {
             DataIn.SetBoolean(ProdData.Key("AnnOpt", i), option[i].Checked);
@@ -1163,8 +1166,7 @@ namespace FormAnnDef {
 
         PushDrop(DropAnnPeriod, DropAnnPeriod.Items.IndexOf(DataIn.GetString("AnnPeriod")));
 
-        CheckBox[]      option      = { CheckAnnOpt0, CheckAnnOpt1, CheckAnnOpt2, CheckAnnOpt3, CheckAnnOpt4
-                                      , CheckAnnOpt5, CheckAnnOpt6, CheckAnnOpt7, CheckAnnOpt8 };
+        CheckBox[]      option      = AnnOptionList();
 
         for (int i=0; i<option.Length; i++) {
             option[i].Checked       = DataIn.GetBoolean(ProdData.Key("AnnOpt", i));
