@@ -40,10 +40,6 @@ namespace Library {
 
     public int                  DrawResolution  = 96;
 
-    public String Title {
-        get { return m_title; }
-    }
-
     public int PageCount {
         get { return m_page.Count; }
     }

@@ -107,10 +107,6 @@ namespace Library {
         set { m_fontSize = value; }
     }
 
-    public int XCount {
-        get { return m_xCount; }
-    }
-
     public int YCount {
         get { return m_yCount; }
     }

@@ -38,9 +38,6 @@ namespace Library {
 
     private Dictionary<Control, float>  m_fontBase  = new Dictionary<Control, float>();
 
-    public ProdForm() {
-    }
-
     public ProdForm(ProxyMode mode, ProdData setup, String profile) {
         p_mode          = mode;
         p_setup         = setup;
