@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Net;
@@ -678,7 +679,7 @@ namespace FormAnnDef {
             }
 
             decimal         surrender   = year <= charge.Length
-                                        ? value - Math.Round(value * TextForm.GetReal(charge[year - 1]) / 100m, 2) : value;
+                                        ? value - Math.Round(value * Decimal.Parse(charge[year - 1], CultureInfo.InvariantCulture) / 100m, 2) : value;
 
             DataOut.SetDecimal("AP"          , atAge, paid      );
             DataOut.SetDecimal(basis + "W"   , atAge, withdrawal);
@@ -713,7 +714,7 @@ namespace FormAnnDef {
             String[]        item        = band.Split(':');
 
             if (payout == 0m || Int32.Parse(item[0]) <= age) {
-                payout      = TextForm.GetReal(item[1]);
+                payout      = Decimal.Parse(item[1], CultureInfo.InvariantCulture);
             }
         }
 

@@ -1,5 +1,7 @@
 // ValueTest: the product tab, the projection and the Summary ledger
 using System;
+using System.Globalization;
+using System.Threading;
 using Library;
 using Xunit;
 
@@ -129,6 +131,20 @@ namespace Tests {
         Check("RadioRiderOpt2");
         Tab("PageSummary");
         Assert.Equal(Math.Round(133822.56m * 0.05m, 2), Out("IW", 60));
+
+        // the profile's payout bands read alike in every culture: 4%, not 40%
+        CultureInfo     culture = Thread.CurrentThread.CurrentCulture;
+
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        Form.QuoteDirty = false;
+        Form.Dispose();
+        Form            = Make();
+        Form.Show();
+        Tab("PageIncome");
+        Check("RadioIncRider");
+        Tab("PageSummary");
+        Thread.CurrentThread.CurrentCulture = culture;
+        Assert.Equal(4000m   , Out("IW", 55));
     }
 
     [Fact]
