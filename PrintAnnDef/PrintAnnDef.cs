@@ -23,7 +23,7 @@ namespace PrintAnnDef {
         canvas.Reset(m_title);
 
         if (optPrint.GetInt32("PageCover" ) == 1) {
-            PageCover(person, dataIn, dataOut);
+            PageCover(profile, person, dataIn, dataOut);
         }
 
         if (optPrint.GetInt32("PageLedger") == 1) {
@@ -79,7 +79,7 @@ namespace PrintAnnDef {
         return y + 200;
     }
 
-    private void PageCover(ProdData person, ProdData dataIn, ProdData dataOut) {
+    private void PageCover(ProdData profile, ProdData person, ProdData dataIn, ProdData dataOut) {
         m_canvas.AddPage();
         Text(m_title, 1440, 1440, 9360, 24f, true, StringAlignment.Center);
         Text("Traditional Deferred Annuity Illustration", 1440, 2100, 9360, 12f, false, StringAlignment.Center);
@@ -106,12 +106,12 @@ namespace PrintAnnDef {
             outlay.AddRange(new String[] { "Single Premium", Money(dataIn.GetDecimal("Premium")) });
         }
 
-        if (dataIn.GetDecimal("PremFlexible") > 0) {
+        if (dataIn.GetDecimal("PremFlexible") > 0 && profile.GetBoolean(ProdData.Key("ProductFlexible", dataIn.GetInt32("Product")))) {
             outlay.AddRange(new String[] { "Flexible Premium", Money(dataIn.GetDecimal("PremFlexible")) + " " + dataIn.GetString("PremModeName") });
         }
 
-        if (dataIn.GetDecimal("WithAmount") > 0) {
-            outlay.AddRange(new String[] { "Withdrawal", dataIn.GetString("WithTypeName") + " " + Money(dataIn.GetDecimal("WithAmount")) + " " + dataIn.GetString("WithModeName") });
+        if (dataIn.GetInt32("WithType") != 0) {
+            outlay.AddRange(new String[] { "Withdrawal", dataIn.GetString("WithTypeName") + (dataIn.GetInt32("WithType") == 1 ? " " + Money(dataIn.GetDecimal("WithAmount")) : String.Empty) + " " + dataIn.GetString("WithModeName") });
         }
 
         if (dataIn.GetInt32("HasFeeRate") == 1) {

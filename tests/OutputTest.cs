@@ -1,8 +1,10 @@
 // OutputTest: the Preview tab, Print, PDF, New Business Kit and hot spots
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Library;
 using Xunit;
@@ -31,6 +33,40 @@ namespace Tests {
         Check("CheckPrintGraph" , false);
         Assert.Equal(0, Form.TheCanvas.PageCount);
         Assert.False(Find<Button>("PushExportPDF").Enabled);
+    }
+
+    // the texts on the canvas pages, one a line
+    private String CanvasText() {
+        BindingFlags    hidden  = BindingFlags.NonPublic | BindingFlags.Instance;
+        StringBuilder   text    = new StringBuilder();
+
+        foreach (object page in (IEnumerable) typeof(Canvas).GetField("m_page", hidden).GetValue(Form.TheCanvas)) {
+            foreach (object item in (IEnumerable) page.GetType().GetField("Items").GetValue(page)) {
+                text.Append(item.GetType().GetField("Text").GetValue(item)).Append('\n');
+            }
+        }
+
+        return text.ToString();
+    }
+
+    [Fact]
+    public void CoverShowsTheOutlayIllustrated() {
+        Names();
+        Check("CheckPrintLedger", false);
+        Check("CheckPrintGraph" , false);
+
+        // a flexible premium left from another product and an amount with no withdrawal type
+        Text("TextPremFlexible", "500");
+        Text("TextWithAmount"  , "5000");
+        Tab("PagePreview");
+        Assert.DoesNotContain("Flexible Premium", CanvasText());
+        Assert.DoesNotContain("Withdrawal"      , CanvasText());
+
+        // interest only takes no amount
+        Tab("PageOutlay");
+        Drop("DropWithType", "Interest Only");
+        Tab("PagePreview");
+        Assert.Contains("Interest Only Annual\n", CanvasText());
     }
 
     [Fact]
