@@ -41,7 +41,14 @@ namespace ServiceStub {
     private void Listen() {
         try {
             while (true) {
-                Answer(m_listener.GetContext());
+                HttpListenerContext context = m_listener.GetContext();
+
+                try {
+                    Answer(context);
+                }
+                catch (Exception) {
+                    // the client went before its answer was written
+                }
             }
         }
         catch (Exception) {
