@@ -166,9 +166,9 @@ namespace FormAnnDef {
                 extraYear = 20;
             }
 
-            // sum dates
+            // sum ages
 
-            int[]               sumDate    = { ageStart + 20 - 1
+            int[]               sumAge     = { ageStart + 20 - 1
                                              , ageStart + 30 - 1
                                              , 95
                                              };
@@ -176,21 +176,21 @@ namespace FormAnnDef {
             int                 guarLapse       = DataOut.GetInt32("GLapse" );
             int                 illuLapse       = DataOut.GetInt32("ILapse" );
 
-            int                 rowZero         = 0;
+            int                 rowCount        = 0;
 
             // ageStop is excluded, so the last age shown is ageStop - 1. If ageStart >= ageStop,
             // the table has headings only.
             for (int atAge=ageStart; atAge<ageStop; atAge++) {
-                if (atAge < (ageStart + extraYear) || Array.IndexOf(sumDate, atAge) != -1) {
-                    // rowZero counts every row written below the headings, including gap rows, so
+                if (atAge < (ageStart + extraYear) || Array.IndexOf(sumAge, atAge) != -1) {
+                    // rowCount counts every row written below the headings, including gap rows, so
                     // rowFill always points to the next free row.
-                    int             rowFill     = GridSummary.HeadingSize + 1 + rowZero;
+                    int             rowFill     = GridSummary.HeadingSize + 1 + rowCount;
 
                     // fill gap
 
                     if (atAge >= (ageStart + extraYear)) {
                         GridSummary.YSize(rowFill, (int) (GridSummary.Font.Size * 0.50f));
-                        rowZero++;
+                        rowCount++;
                         rowFill++;
                     }
 
@@ -223,7 +223,7 @@ namespace FormAnnDef {
                     // Auto-sizing is done after the row's cells are filled, so the height fits the
                     // written text.
                     GridSummary.YSize(rowFill, GridSummary.YAuto(rowFill));
-                    rowZero++;
+                    rowCount++;
                 }
             }
 
@@ -263,25 +263,25 @@ namespace FormAnnDef {
 
             // published graph
 
-            String      graphIndex  = RadioNameTagGet(ControlGraph());
+            String      graphName   = RadioNameTagGet(ControlGraph());
 
             // With no graph selected, the flag stays false, and DoGraphShow then draws nothing.
-            if (graphIndex.Length > 0) {
-                bool        custom      = false;
+            if (graphName.Length > 0) {
+                bool        published   = false;
 
                 foreach (Graph oneGraph in GraphList) {
                     // Names are matched ignoring case. The first published graph with the chosen
                     // name is used.
-                    if (String.Compare(graphIndex, oneGraph.Name, true) == 0) {
+                    if (String.Compare(graphName, oneGraph.Name, true) == 0) {
                         TheGraph   = oneGraph;
-                        custom      = true;
+                        published   = true;
                         break;
                     }
                 }
 
                 // custom graph
 
-                if (!custom) {
+                if (!published) {
                     // A chosen name that matches no published graph falls back to a new default
                     // Graph.
                     TheGraph    = new Graph();
@@ -513,10 +513,10 @@ namespace FormAnnDef {
         t      = t.Replace("$StateCode"  , MyUrlEscape.Out(DataIn.GetString("PropStateCode")));
         t      = t.Replace("$StateName"  , MyUrlEscape.Out(DataIn.GetString("PropStateName")));
 
-        String[] strPolicyType  = { "No", "Yes" };
+        String[] strType       = { "No", "Yes" };
         // Type must be 0 or 1, mapping to "No" and "Yes" respectively.
-        String strPolicyNo    = strPolicyType[DataIn .GetInt32("Type")];
-        t      = t.Replace("$PolicyType" , MyUrlEscape.Out(strPolicyNo));
+        String strPolicyType  = strType[DataIn .GetInt32("Type")];
+        t      = t.Replace("$PolicyType" , MyUrlEscape.Out(strPolicyType));
 
         t      = t.Replace("$SinglePremium", MyUrlEscape.Out(DataIn.GetDecimal("Premium").ToString()));
         return t;
