@@ -72,8 +72,6 @@ namespace FormAnnDef {
         if (!ValidSummary && DoValue()) {
             Application.DoEvents();
 
-            Boolean strBoy = DataOut.GetBoolean("BOY"               );
-
             StringTable     zLang = GetStringTable();
 
             LabelSummaryHead.Text
@@ -172,9 +170,6 @@ namespace FormAnnDef {
                                              , ageStart + 30 - 1
                                              , 95
                                              };
-
-            int                 guarLapse       = DataOut.GetInt32("GLapse" );
-            int                 illuLapse       = DataOut.GetInt32("ILapse" );
 
             int                 rowCount        = 0;
 
